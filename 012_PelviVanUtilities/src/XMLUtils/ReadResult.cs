@@ -1,0 +1,11 @@
+namespace PelviVan.Utilities.XMLUtils
+{
+    /// <summary>
+    /// Outcome of reading XML.
+    /// </summary>
+    public enum ReadResult
+    {
+        Success,
+        Failed
+    }
+}
