@@ -826,8 +826,28 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         }
 
+        /// <summary>
+        /// Removes the display name's entry (plain, "T4B " or "T4R ") that holds libraryPath and
+        /// writes back to the host only when something was removed.
+        /// </summary>
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
+            IDictionary<string, string> existedLibraryPaths = application.ControlledApplication.GetLibraryPaths();
+
+            bool changed = false;
+            foreach (string name in new[] { displayName, "T4B " + displayName, "T4R " + displayName })
+            {
+                if (existedLibraryPaths.TryGetValue(name, out string path) && path.Equals(libraryPath))
+                {
+                    existedLibraryPaths.Remove(name);
+                    changed = true;
+                }
+            }
+
+            if (changed)
+            {
+                application.ControlledApplication.SetLibraryPaths(existedLibraryPaths);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+
+namespace PelviVan.Utilities.FileUtils
+{
+    /// <summary>
+    /// Reads and sets a file's creation and last-write times.
+    /// </summary>
+    public class FileInfoUtils
+    {
+        public static DateTime GetCreationTime(string path)
+        {
+            return File.GetCreationTime(path);
+        }
+
+        public static DateTime GetLastWriteTime(string path)
+        {
+            return File.GetLastWriteTime(path);
+        }
+
+        public static void SetCreationTime(string path, DateTime time)
+        {
+            File.SetCreationTime(path, time);
+        }
+
+        public static void SetLastWriteTime(string path, DateTime time)
+        {
+            File.SetLastWriteTime(path, time);
+        }
+    }
+}

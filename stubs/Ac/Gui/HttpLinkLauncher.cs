@@ -1,0 +1,13 @@
+// Stand-in for the maker's Ac.Gui.Controls library: opens a link with the system's handler.
+using System.Diagnostics;
+
+namespace Ac.Gui.Controls
+{
+    public class HttpLinkLauncher
+    {
+        public static void OpenLink(string url)
+        {
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+        }
+    }
+}
