@@ -4,7 +4,12 @@ using System.IO;
 using Ac.Products;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using PelviVan.CommonControls.UI.TreeConfiguration.Classes;
 using PelviVan.Geometry;
+using PelviVan.Revit.FramingExtensions4D.Classes.DataClasses;
+using PelviVan.Revit.FramingExtensions4D.Classes.Utils;
+using PelviVan.Revit.FramingExtensions4D.Forms;
+using PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using PelviVan.Utilities.AppDomainUtils;
 
 namespace Example
@@ -20,6 +25,7 @@ namespace Example
         {
             Utilities();
             Geometry();
+            FramingExtensions();
         }
 
         private static void Utilities()
@@ -56,6 +62,23 @@ namespace Example
             Line b = Line.CreateBound(new XYZ(10, 0, 0), new XYZ(0, 0, 0));
             Console.WriteLine("reversed lines equal: " + comparer.Equals(a, b));
             Console.WriteLine("hash of " + a.GetEndPoint(0) + "-" + a.GetEndPoint(1) + ": " + comparer.GetHashCode(a));
+        }
+    
+        private static void FramingExtensions()
+        {
+            Console.WriteLine("== 013 FramingExtensions4D");
+            var config = new SheathingConfigurationVM();
+            var tree = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(config);
+            foreach (TreeViewNodeProvider node in tree.TreeNodes)
+            {
+                Console.WriteLine((node.IsVisible ? "+ " : "- ") + node.Caption + " (" + node.TabsProvider.Count + " tabs)");
+            }
+            config.VisibilitySettings.IsLConnectionVisible = false;
+            Console.WriteLine("L connection shown after hiding it: " + tree.TreeNodes[5].IsVisible);
+
+            GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.FloorFrame;
+            var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+            Console.WriteLine("floor nodes: " + floor.WallFraming.DisplayName + ", " + floor.Ridge.DisplayName + "; preview " + floor.GetPreviewImage("WindowFraming", StudType.HeaderStud));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Reflection;
-using PelviVan.CollectionExtensions;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using PelviVan.Repository.Configuration;

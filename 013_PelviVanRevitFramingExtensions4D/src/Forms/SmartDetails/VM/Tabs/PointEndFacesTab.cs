@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes;
+using PelviVan.CommonControls.UI.TreeConfiguration.Classes.Wrappers;
 using PelviVan.Revit.FramingExtensions4D.Classes.Utils;
 using PelviVan.Wpf.Extensions.EventsHandlers.WeakAction;
 

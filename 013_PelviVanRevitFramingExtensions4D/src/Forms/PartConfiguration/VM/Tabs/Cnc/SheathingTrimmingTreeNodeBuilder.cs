@@ -4,7 +4,6 @@ using PelviVan.CommonControls.UI.TreeConfiguration;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using PelviVan.Wpf.Extensions.EventsHandlers.WeakAction;
-using PelviVan.Wpf.Extensions.ListExtensions;
 using PelviVan.Wpf.Extensions.ObservableCollections;
 using PelviVan.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using PelviVan.Revit.FramingExtensions4D.Classes.Utils;

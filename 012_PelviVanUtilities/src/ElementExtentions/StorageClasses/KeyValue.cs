@@ -1,0 +1,9 @@
+namespace PelviVan.ElementExtentions.StorageClasses
+{
+    /// <summary>
+    /// An entry stored on an element.
+    /// </summary>
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace PelviVan.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+
+/// <summary>
+/// The sheathing trimming items of a CNC export.
+/// </summary>
+public class SheathingTrimmingConfiguration
+{
+    public List<SheetingTrimmingConfig> ConfigItems { get; set; } = new List<SheetingTrimmingConfig>();
+}

@@ -1,0 +1,8 @@
+namespace PelviVan.Repository.Configuration;
+
+/// <summary>
+/// A configuration kept as XML.
+/// </summary>
+public interface IXmlConfiguration
+{
+}

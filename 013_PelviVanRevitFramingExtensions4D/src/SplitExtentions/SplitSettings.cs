@@ -1,0 +1,8 @@
+namespace PelviVan.SplitExtentions;
+
+/// <summary>
+/// How framing parts are split.
+/// </summary>
+public class SplitSettings
+{
+}
