@@ -9,5 +9,10 @@ namespace Autodesk.Revit.DB
         {
             return endPoints[index];
         }
+
+        public Reference GetEndPointReference(int index)
+        {
+            return new Reference(endPoints[index]);
+        }
     }
 }

@@ -8,6 +8,8 @@ namespace Autodesk.Revit.DB
             endPoints = new[] { start, end };
         }
 
+        public XYZ Direction => (endPoints[1] - endPoints[0]).Normalize();
+
         public static Line CreateBound(XYZ start, XYZ end)
         {
             return new Line(start, end);

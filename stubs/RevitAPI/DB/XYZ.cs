@@ -19,6 +19,27 @@ namespace Autodesk.Revit.DB
 
         public double Z { get; }
 
+        public static XYZ operator -(XYZ a, XYZ b)
+        {
+            return new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        }
+
+        public double DotProduct(XYZ source)
+        {
+            return X * source.X + Y * source.Y + Z * source.Z;
+        }
+
+        public double GetLength()
+        {
+            return Math.Sqrt(DotProduct(this));
+        }
+
+        public XYZ Normalize()
+        {
+            double length = GetLength();
+            return new XYZ(X / length, Y / length, Z / length);
+        }
+
         public bool IsAlmostEqualTo(XYZ source, double tolerance)
         {
             return Math.Abs(X - source.X) <= tolerance && Math.Abs(Y - source.Y) <= tolerance && Math.Abs(Z - source.Z) <= tolerance;

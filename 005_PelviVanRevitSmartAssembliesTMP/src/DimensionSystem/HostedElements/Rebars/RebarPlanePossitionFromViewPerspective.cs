@@ -1,5 +1,4 @@
 using PelviVan.Geometry;
-using PelviVan.Geometry.Geom3D;
 
 namespace PelviVan.Revit.SmartAssemblies.TMP.DimensionSystem.HostedElements.Rebars
 {

@@ -1,0 +1,9 @@
+namespace PelviVan.WorkshopDrawings.TextNote.Persistance
+{
+    /// <summary>
+    /// A text note with what is kept about it.
+    /// </summary>
+    public class TextNoteExtendedInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelviVan.Revit.SmartAssemblies.TMP.DimensionSystem.DimensionComments
+{
+    /// <summary>
+    /// The kind of dimensioning done in an assembly view.
+    /// </summary>
+    public enum DimensioningType
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the host program's API (Autodesk.Revit.UI): how a command ended.
+namespace Autodesk.Revit.UI
+{
+    public enum Result
+    {
+        Succeeded = 0
+    }
+}
