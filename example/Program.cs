@@ -18,6 +18,8 @@ using PelviVan.Revit.FramingDimensioning.DataAccess.Repositories;
 using PelviVan.Revit.FramingExtensions4D.Classes.WorkShop;
 using PelviVan.Revit.SmartAssemblies.TMP;
 using PelviVan.Revit.TrussRT;
+using PelviVan.SmartBrowser.Mui;
+using PelviVan.Wpf.Preload;
 using PelviVan.Revit.FramingExtensions4D.Classes.DataClasses;
 using PelviVan.Revit.FramingExtensions4D.Classes.Utils;
 using PelviVan.Revit.FramingExtensions4D.Forms;
@@ -39,6 +41,7 @@ namespace Example
             Geometry();
             FramingExtensions();
             HostAddIns();
+            UiLibraries();
         }
 
         private static void Utilities()
@@ -130,6 +133,22 @@ namespace Example
             Console.WriteLine("pseudo-parameter: " + sortMark.Name + " is sort mark: " + sortMark.Uid.IsCalculatedSortMarkParamGuid());
             Console.WriteLine("radiator: " + new RadiatorSymbolInfo(grid.Symbol, 1500, 2));
             Console.WriteLine("sort mark row: " + new SortMarkViewItem { CurrentMark = "A1", NewMark = "A2" });
+        }
+    
+        private static void UiLibraries()
+        {
+            Console.WriteLine("== 004 SmartBrowserMui, 009 WpfPreload");
+            Console.WriteLine("globalCaptionLConnection: " + SmartBrowserMui.GetString("globalCaptionLConnection"));
+            Console.WriteLine("unknown code: " + SmartBrowserMui.GetString("noSuchCode", "(default)"));
+            using (var form = new System.Windows.Forms.Form { Text = "globalCaptionTConnection" })
+            {
+                var label = new System.Windows.Forms.Label { Text = "globalCaptionOpening" };
+                form.Controls.Add(label);
+                SmartBrowserMui.SetControlsText(form);
+                Console.WriteLine("form texts: " + form.Text + " / " + label.Text);
+            }
+            Preloader.Load();
+            Console.WriteLine("preloaded: Wpf.Controls loaded = " + Array.Exists(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "PelviVan.Wpf.Controls"));
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace PelviVan.Wpf.Common
+{
+    /// <summary>
+    /// Created by the preloader so that this library loads before any window needs it.
+    /// </summary>
+    public class Preload
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelviVan.Wpf.Styles {
+	/// <summary>
+	/// The resources of one theme.
+	/// </summary>
+	public interface IThemeResources {
+	}
+}

@@ -1,0 +1,9 @@
+namespace PelviVan.Wpf.Styles {
+	/// <summary>
+	/// The kinds of theme.
+	/// </summary>
+	public enum ThemeType {
+		Light,
+		Dark
+	}
+}

@@ -1,0 +1,7 @@
+namespace PelviVan.Wpf.Styles {
+	/// <summary>
+	/// Created by the preloader so that this library loads before any window needs it.
+	/// </summary>
+	public class WpfStylesPreload {
+	}
+}
