@@ -3,19 +3,18 @@ namespace Autodesk.Revit.DB
 {
     public class Dimension : Element
     {
+        private readonly Line line;
+        private readonly ReferenceArray references;
+
         internal Dimension(Document document, View view, Line line, ReferenceArray references, DimensionType dimensionType) : base(document)
         {
             View = view;
-            Curve = line;
-            References = references;
+            this.line = line;
+            this.references = references;
             DimensionType = dimensionType;
         }
 
         public View View { get; }
-
-        public Curve Curve { get; }
-
-        public ReferenceArray References { get; }
 
         public DimensionType DimensionType { get; }
 
@@ -26,8 +25,8 @@ namespace Autodesk.Revit.DB
         {
             get
             {
-                XYZ span = References[1].GlobalPoint - References[0].GlobalPoint;
-                return System.Math.Abs(span.DotProduct(((Line)Curve).Direction));
+                XYZ span = references[1].GlobalPoint - references[0].GlobalPoint;
+                return System.Math.Abs(span.DotProduct(line.Direction));
             }
         }
     }
