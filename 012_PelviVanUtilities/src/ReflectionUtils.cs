@@ -8,11 +8,12 @@ namespace PelviVan.Utilities
     public class ReflectionUtils
     {
         /// <summary>
-        /// Copies each public read-write property declared on the source's type onto the target.
+        /// Copies each public read-write property of TBase, the source's type as the caller names it,
+        /// onto the target; properties that only a derived type has are left alone.
         /// </summary>
-        public static void CopyBaseClassValuesToDerivedClass(object source, object target)
+        public static void CopyBaseClassValuesToDerivedClass<TBase>(TBase source, TBase target)
         {
-            foreach (PropertyInfo property in source.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            foreach (PropertyInfo property in typeof(TBase).GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (property.CanRead && property.CanWrite)
                 {

@@ -1,4 +1,5 @@
-// Stand-in for the maker's Ac.Gui.Controls library: opens a link with the system's handler.
+// Stand-in for the maker's Ac.Gui.Controls library: opens a link with the system's handler,
+// run as the program `xdg-open <url>` (Debian's xdg-utils).
 using System.Diagnostics;
 
 namespace Ac.Gui.Controls
@@ -7,7 +8,7 @@ namespace Ac.Gui.Controls
     {
         public static void OpenLink(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
         }
     }
 }

@@ -25,13 +25,9 @@ namespace Autodesk.Revit.DB
 
         public int AsInteger() => value is int i ? i : 0;
 
-        public double AsDouble() => value is double d ? d : 0;
-
         public bool Set(string text) => Store(text, StorageType.String);
 
         public bool Set(int number) => Store(number, StorageType.Integer);
-
-        public bool Set(double number) => Store(number, StorageType.Double);
 
         private bool Store(object newValue, StorageType type)
         {

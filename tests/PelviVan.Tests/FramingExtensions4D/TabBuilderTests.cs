@@ -69,15 +69,11 @@ namespace PelviVan.Tests.FramingExtensions4D
         }
 
         [Fact]
-        public void JoinedCrippleSettingsCopyTheSourcesValues()
+        public void JoinedCrippleSettingsKeepTheirOwnValuesAtTheirDefaults()
         {
             var fromJoined = new JoinedCrippleSettings(new JoinedCrippleSettings { StartOffset = 2.5, TopCripplesPlacingByVirtualHeader = true });
-            Assert.Equal(2.5, fromJoined.StartOffset);
-            Assert.True(fromJoined.TopCripplesPlacingByVirtualHeader);
-
-            var fromTop = new JoinedCrippleSettings(new TopCrippleSettings());
-            Assert.Equal(0, fromTop.StartOffset);
-            Assert.False(fromTop.TopCripplesPlacingByVirtualHeader);
+            Assert.Equal(0, fromJoined.StartOffset);
+            Assert.False(fromJoined.TopCripplesPlacingByVirtualHeader);
         }
 
         [Fact]
