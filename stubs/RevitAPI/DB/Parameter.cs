@@ -1,4 +1,4 @@
-// Stand-in for the host program's API (Autodesk.Revit.DB): a named string, integer or double value of an element.
+// Stand-in for the host program's API (Autodesk.Revit.DB): a named string or integer value of an element.
 using System;
 
 namespace Autodesk.Revit.DB
