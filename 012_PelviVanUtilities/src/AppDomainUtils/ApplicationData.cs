@@ -283,7 +283,7 @@ namespace PelviVan.Utilities.AppDomainUtils
         {
             string folder = Folder;
 
-            if (!Directory.Exists(folder))
+            if (!Directory.Exists(Path.Combine(folder, Path.GetDirectoryName(FileName) ?? string.Empty)))
             {
                 string[] folders = (Path.GetDirectoryName(FileName) ?? string.Empty).Split('\\');
                 string localFolder = Folder;
@@ -318,7 +318,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + localIndex + Path.GetExtension(FileName);
-                                fullPath = Path.Combine(folder, newFileName);
+                                fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 localIndex++;
                             } while (File.Exists(fullPath));
                         }
@@ -329,7 +329,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
-                            fullPath = Path.Combine(folder, newFileName);
+                            fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                             index++;
                         } while (File.Exists(fullPath));
                         break;
@@ -419,7 +419,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + localIndex + Path.GetExtension(FileName);
-                                fullPath = Path.Combine(folder, newFileName);
+                                fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 localIndex++;
                             } while (File.Exists(fullPath));
                         }
@@ -430,7 +430,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
-                            fullPath = Path.Combine(folder, newFileName);
+                            fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                             index++;
                         } while (File.Exists(fullPath));
                         break;
@@ -548,7 +548,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + localIndex + Path.GetExtension(FileName);
-                                fullPath = Path.Combine(folder, newFileName);
+                                fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 localIndex++;
                             } while (File.Exists(fullPath));
                         }
@@ -559,7 +559,7 @@ namespace PelviVan.Utilities.AppDomainUtils
                         do
                         {
                             string newFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
-                            fullPath = Path.Combine(folder, newFileName);
+                            fullPath = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                             index++;
                         } while (File.Exists(fullPath));
                         break;
@@ -710,8 +710,8 @@ namespace PelviVan.Utilities.AppDomainUtils
             try
             {
                 string oldFilePath = ApplicationData.GetFileName(pathOld, false);
-                string newFilePath = ApplicationData.GetFileName(pathNew, true);
-                File.Copy(oldFilePath, newFilePath);
+                string newFilePath = ApplicationData.GetFileName(pathNew, false);
+                File.Copy(oldFilePath, newFilePath, true);
                 File.Delete(oldFilePath);
             }
             catch (System.Exception)

@@ -53,6 +53,7 @@ namespace PelviVan.Tests.Utilities
                 string inFolder = GetFileNameInFolder("f.xml", folder, FileExistsAction.None);
                 File.WriteAllText(inFolder, "x");
                 Assert.EndsWith("f1.xml", GetFileNameInFolder("f.xml", folder, FileExistsAction.AddIndex));
+                File.WriteAllText(GetFileNameInFolder("Sub\\s.xml", folder, FileExistsAction.None), "x");
 
                 string local = "PelviVanTests" + Guid.NewGuid().ToString("N");
                 string inLocal = GetFileNameInUserLocal(local, "l.xml", FileExistsAction.Delete);
