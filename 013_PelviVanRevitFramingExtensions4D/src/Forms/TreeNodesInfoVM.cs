@@ -327,9 +327,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
 
                 _nogging2.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This preview name is set for every material, not only steel.
-            _nogging2.PreviewResourceImage = "Bridging";
 
             // Runs last, so for floor and roof hosts these host-folder icons replace the steel
             // bridging icons set just above. Example: RoofFrame gives
@@ -357,7 +356,7 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
 
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
             "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming",
-            "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming");
 
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
             "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png", "DoorFraming", "DoorFraming");

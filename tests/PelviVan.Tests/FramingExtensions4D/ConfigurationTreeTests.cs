@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using Autodesk.Revit.DB.Structure;
 using PelviVan.CommonControls.UI.TreeConfiguration.Classes;
 using PelviVan.Revit.FramingExtensions4D.Classes.DataClasses;
@@ -11,6 +12,13 @@ namespace PelviVan.Tests.FramingExtensions4D
     public class ConfigurationTreeTests
     {
         private const string PartImages = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\";
+
+        public class RefreshedTab : TreeViewTabProviderBase
+        {
+            public SheathingConfigurationVM Settings;
+
+            public void RefreshTabImages(SheathingConfigurationVM settings) => Settings = settings;
+        }
 
         private static string[] Captions(TreeViewNodeProvider node) => node.TabsProvider.Cast<TreeViewTabProviderBase>().Select(t => t.DisplayName).ToArray();
 
@@ -83,7 +91,8 @@ namespace PelviVan.Tests.FramingExtensions4D
             using (new TreeState(FrameHostType.WallFrame))
             {
                 var config = new SheathingConfigurationVM();
-                var nodes = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(config).TreeNodes;
+                var tree = new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(config);
+                var nodes = tree.TreeNodes;
 
                 Assert.Equal(new[] { "Sheathing Dimensions", "Sheathing Layout", "Division Profile", "Sheathing Mark", "Opening", "L Connection", "V Connection", "Free End Connection", "T Connection", "Sheathing CNC Nailing" },
                     nodes.Select(n => n.Caption));
@@ -106,6 +115,11 @@ namespace PelviVan.Tests.FramingExtensions4D
                 config.VisibilitySettings.IsSheathingDimensionsVisible = false;
                 Assert.False(nodes[0].IsVisible);
                 Assert.Equal(new[] { false }, Visible(nodes[0]));
+
+                var refreshed = new RefreshedTab();
+                nodes[1].TabsProvider.Add(refreshed);
+                tree.GetType().GetMethod("SettingsChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { null, null });
+                Assert.Same(config, refreshed.Settings);
             }
         }
 

@@ -749,12 +749,13 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                         try
                         {
                             // The method is looked up by name through reflection, so a tab opts in
-                            // just by declaring a public RefreshTabImages. Tabs without one are
-                            // skipped, because GetMethod returns null.
+                            // just by declaring a public RefreshTabImages that takes a part or
+                            // sheathing configuration. Tabs without one are skipped, because
+                            // GetMethod returns null.
                             var m = tab.GetType().GetMethod("RefreshTabImages");
                             if (m != null)
                             {
-                                if (m.GetType() == typeof(PartConfigurationVM) || m.GetType() == typeof(SheathingConfigurationVM))
+                                if (m.GetParameters()[0].ParameterType == typeof(PartConfigurationVM) || m.GetParameters()[0].ParameterType == typeof(SheathingConfigurationVM))
                                 {
                                     m.Invoke(tab, new object[] { EffectiveConfigurationVm });
                                 }

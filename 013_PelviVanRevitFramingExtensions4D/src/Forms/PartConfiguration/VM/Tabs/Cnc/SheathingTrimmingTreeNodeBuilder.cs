@@ -21,11 +21,7 @@ public class SheathingTrimmingTreeNodeBuilder
     private AddRemoveConfigurationTabBuilder _tabBuilder;
     private string _treeImagesBasePath;
     
-    /// <summary>
-    /// This field is static, so the last UsingVisibilitySettings call affects every instance and
-    /// every later Provide call.
-    /// </summary>
-    static AdvancedExportSettingsVisibility _visibilitySettings;
+    private AdvancedExportSettingsVisibility _visibilitySettings;
 
     private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView)
     {
