@@ -15,11 +15,10 @@ namespace PelviVan.Revit.TrussRT
             Ac.Mui.MuiProgress.Status("Reading model...");
             List<Element> selectedElements = PelviVan.ElementUtils.SelectionUtils.GetSelectionElements(uiApp.ActiveUIDocument);
 
-            foreach (Element wa in selectedElements)
+            foreach (Element element in selectedElements)
             {
-                if (wa is FamilyInstance)
+                if (element is FamilyInstance fi)
                 {
-                    FamilyInstance fi = (FamilyInstance)wa;
                     if (PelviVan.Utilities.StringUtils.CompareByLeft(fi.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
                     {
                         truss = fi;
