@@ -47,8 +47,6 @@ namespace PelviVan.Wpf.Controls.Converters
                 // constructor are not read anywhere in Convert.
                 BitmapImage image = _default;
 
-                        image = _default;
-
                 if (value is Window w)
                 {
                     // Only a Window gets its icon set; any other value just receives the image as
