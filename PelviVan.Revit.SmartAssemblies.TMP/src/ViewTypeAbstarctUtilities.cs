@@ -8,15 +8,15 @@ namespace PelviVan.Revit.SmartAssemblies.TMP
     /// </summary>
     public static class ViewTypeAbstarctUtilities
     {
-        public static ViewTypeAbstarct GetViewPosition(RevitAssemblyViewType assViewType)
+        public static ViewTypeAbstarct GetViewPosition(RevitAssemblyViewType assemblyViewType)
         {
             // Detail-section and plan-detail checks run before the switch, so any type they match
             // takes their side even if the switch maps it differently.
-            if (AssemblyViewTypeUtiltes.IsDetailSectionA(assViewType)) return ViewTypeAbstarct.FrontBack;
-            if (AssemblyViewTypeUtiltes.IsDetailSectionB(assViewType)) return ViewTypeAbstarct.LeftRight;
-            if (AssemblyViewTypeUtiltes.IsPlanDetail(assViewType)) return ViewTypeAbstarct.TopBottom;
+            if (AssemblyViewTypeUtiltes.IsDetailSectionA(assemblyViewType)) return ViewTypeAbstarct.FrontBack;
+            if (AssemblyViewTypeUtiltes.IsDetailSectionB(assemblyViewType)) return ViewTypeAbstarct.LeftRight;
+            if (AssemblyViewTypeUtiltes.IsPlanDetail(assemblyViewType)) return ViewTypeAbstarct.TopBottom;
 
-            switch (assViewType)
+            switch (assemblyViewType)
             {
                 case RevitAssemblyViewType.ElevationNear:
                 case RevitAssemblyViewType.ElevationFar:
