@@ -11,13 +11,13 @@ namespace PelviVan.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
     /// </summary>
     public class SingleElementMeasurerGeneric : IElementMeasurer<Element> {
 
-        private PelviVan.ElementExtentions.DocumentContainer _docH;
+        private PelviVan.ElementExtentions.DocumentContainer _documentContainer;
         private ElementMeasureRule _measurementRule;
         private DimensionTypesRepository _dimensionTypeProvider;
         private View _view;
 
-        public SingleElementMeasurerGeneric(PelviVan.ElementExtentions.DocumentContainer docH, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view) {
-            _docH = docH;
+        public SingleElementMeasurerGeneric(PelviVan.ElementExtentions.DocumentContainer documentContainer, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view) {
+            _documentContainer = documentContainer;
             _measurementRule = rule;
             _dimensionTypeProvider = dimensionTypeProvider;
             _view = view;
@@ -28,18 +28,18 @@ namespace PelviVan.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
             IList<Dimension> output = null;
             // A null element yields null, not an empty sequence, so callers must check for null.
             if (item != null) {
-                ElementMeasurerGeneric fem;
+                ElementMeasurerGeneric measurer;
                 // With no stored view, the measurer is built from the UI document alone and falls
                 // back to its current view.
                 if (_view != null) {
-                    fem = new ElementMeasurerGeneric(_docH.UiDoc, new QuickProvider<View>(_view));
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc, new QuickProvider<View>(_view));
                 } else {
-                    fem = new ElementMeasurerGeneric(_docH.UiDoc);
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc);
                 }
                 // Set before measuring, so the dimensions take the rule's type from the
                 // repository.
-                fem.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-                output = fem.MeasureElement(item, _measurementRule, _view);
+                measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+                output = measurer.MeasureElement(item, _measurementRule, _view);
             }
             return output;
         }
