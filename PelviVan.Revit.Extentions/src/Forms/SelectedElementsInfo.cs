@@ -20,7 +20,7 @@ namespace PelviVan.Revit.Extentions.Forms
         /// <summary>
         /// Хост основные данные
         /// </summary>
-        private Autodesk.Revit.DB.Element _host;
+        private Element _host;
 
         /// <summary>
         /// Ориентация фасада
@@ -72,7 +72,7 @@ namespace PelviVan.Revit.Extentions.Forms
         /// <summary>
         /// Ссылка на хост элемента
         /// </summary>
-        public Autodesk.Revit.DB.Element Host
+        public Element Host
         {
             // The host is held as a live Revit element, so it is only valid while its document is
             // open.
@@ -86,7 +86,7 @@ namespace PelviVan.Revit.Extentions.Forms
         /// <param name="id">Идентификатор Id</param>
         /// <param name="insertionPoint">Нулевые координаты элемента</param>
         /// <param name="host">Ссылка на хост элемента</param>
-        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Autodesk.Revit.DB.Element host)
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
         {
             // This constructor leaves FacingOrientation and HandOrientation null and Rotation at
             // zero, so readers must check for null before using either direction.
@@ -105,7 +105,7 @@ namespace PelviVan.Revit.Extentions.Forms
         /// <param name="facing">Горизонтальная ориентация</param>
         /// <param name="rotation">Угол поворота базовой точки в радианах относительно положительной оси X.</param>
         /// <param name="handOrientation">вертикальная ориентация</param>
-        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Autodesk.Revit.DB.Element host, XYZ facing,
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ facing,
             double rotation, XYZ handOrientation)
         {
             // This constructor fills every field, so elements built here carry both directions and
