@@ -107,9 +107,8 @@ namespace PelviVan.Utilities.AppDomainUtils
 
             string product = Resources.ApplicationData_ProductG74;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG74TRMF", product);
-            string toolFolder = toolName;
 
-            string folderName = Path.Combine(productFolder, toolFolder);
+            string folderName = Path.Combine(productFolder, toolName);
             applicationFolder = Path.Combine(applicationFolder, folderName);
 
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(applicationFolder))
@@ -138,10 +137,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductG74TRMF", product);
 
-            // Path.Combine with one argument returns it unchanged, so this is the product folder
-            // alone.
-            string folderName = Path.Combine(productFolder);
-            applicationFolder = Path.Combine(applicationFolder, folderName);
+            applicationFolder = Path.Combine(applicationFolder, productFolder);
 
             return applicationFolder;
         }
@@ -697,8 +693,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string filePath = GetFileName(sFileName, false);
-            return filePath;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
@@ -734,7 +729,7 @@ namespace PelviVan.Utilities.AppDomainUtils
             {
                 try //reservar as informações originais no ficheiro de modo a verificar se fui eu a gerar a alteração ou se este foi alterado por alguem
                 {
-                    string fullPathTemp = FileUtils.FileNameUtils.GetFileTempName(fullPath);
+                    string fullPathTemp = FileNameUtils.GetFileTempName(fullPath);
 
                     DateTime lastWriteTime = FileInfoUtils.GetLastWriteTime(fullPath);
                     DateTime creationTime = FileInfoUtils.GetCreationTime(fullPath);

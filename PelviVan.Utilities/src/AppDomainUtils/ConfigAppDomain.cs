@@ -17,7 +17,7 @@ namespace PelviVan.Utilities.AppDomainUtils
     {
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -33,7 +33,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsTRMF.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -51,7 +51,7 @@ namespace PelviVan.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("PelviVan.Domain.LibraryPath", "").ToString();
+                return GetValue("PelviVan.Domain.LibraryPath", "");
             }
             catch
             {
@@ -63,7 +63,7 @@ namespace PelviVan.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -198,7 +198,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -208,12 +208,12 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -223,7 +223,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -233,7 +233,7 @@ namespace PelviVan.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsTRMF.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
