@@ -133,14 +133,14 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var fileName = ""; 
             if(GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.FloorFrame)
             {
-                fileName = $@"floor ";
+                fileName = "floor ";
             }
             if(GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.RoofFrame)
             {
-                fileName = $@"roof ";
+                fileName = "roof ";
             }
 
-            var caption = Ac.Mui.Localization.GetString("globalCaptionPartDimensions"); ;
+            var caption = Ac.Mui.Localization.GetString("globalCaptionPartDimensions");
             var partDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { partDimensionsTab };
             var sheathingDimensions = new TreeViewNodeProvider(caption, partDimensionsTabs , "SheatingDimensions")
             {
@@ -185,8 +185,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             // The division profile node reuses the layout tab caption for its tab but has its own
             // node caption.
             caption = Ac.Mui.Localization.GetString("globalCaptionDivisionProfile");
-            var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() {divisionTab};
-            var divisionProfile = new TreeViewNodeProvider(caption, tabs2, "DivisionProfile")
+            var divisionProfileTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {divisionTab};
+            var divisionProfile = new TreeViewNodeProvider(caption, divisionProfileTabs, "DivisionProfile")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}paneling division profile.png" )}",
@@ -200,8 +200,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 Data = partConfigurationVm.SheatingMarkSettings
             };
             caption = Ac.Mui.Localization.GetString("globalCaptionSheathingMark");
-            var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() {sheathingMarkTab};
-            var markNode = new TreeViewNodeProvider(caption, tabs3, "SheathingMark")
+            var markTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {sheathingMarkTab};
+            var markNode = new TreeViewNodeProvider(caption, markTabs, "SheathingMark")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}paneling mark settings.png" )}",
@@ -219,8 +219,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             // Opening settings feed both the tab and the node, so the node image reflects the same
             // data the tab edits.
             caption = Ac.Mui.Localization.GetString("globalCaptionOpening");
-            var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() {additionalOpeningTab};
-            var additionalOpeningOffsets = new TreeViewNodeProvider(caption, tabs4, "Opening")
+            var openingTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {additionalOpeningTab};
+            var additionalOpeningOffsets = new TreeViewNodeProvider(caption, openingTabs, "Opening")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "OpeningTree.png" : $@"{fileName}paneling opening.png" )}",
@@ -243,8 +243,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             caption = Ac.Mui.Localization.GetString("globalCaptionLConnection");
             // The inner corner tab is listed before the outer corner tab, even though it is
             // created second. The list order sets the tab order.
-            var tabs5 = new ObservableCollectionEx<ITreeViewTabProvider>() {lInnerCornerTab, lOuterCornerTab};
-            var lConnectionNode = new TreeViewNodeProvider(caption, tabs5, "LOutterCornerInner")
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {lInnerCornerTab, lOuterCornerTab};
+            var lConnectionNode = new TreeViewNodeProvider(caption, lConnectionTabs, "LOutterCornerInner")
             {
              
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "LConnectionTree.png" : $@"{fileName}paneling L connection.png" )}",
@@ -267,8 +267,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 Data = partConfigurationVm.VConnectionSettings.InnerCorner
             };
             caption = Ac.Mui.Localization.GetString("globalCaptionVConnectionTree");
-            var tabs6 = new ObservableCollectionEx<ITreeViewTabProvider>() {vInnerCornerTab, vOuterCornerTab};
-            var vConnectionNode = new TreeViewNodeProvider(caption, tabs6 , "LOutterCornerInner")
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {vInnerCornerTab, vOuterCornerTab};
+            var vConnectionNode = new TreeViewNodeProvider(caption, vConnectionTabs , "LOutterCornerInner")
             {
              
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "VConnectionTree.png" : $@"{fileName}paneling V connection.png" )}",
@@ -300,8 +300,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             
             // The end connection node itself has no host-type gate. Only its start/end tab does.
             caption = Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection");
-            var tabs7 = new ObservableCollectionEx<ITreeViewTabProvider>() {freeStartEndInnerTab, totallyFreeStartTab, totallyFreeEndTab};
-            var freeConnectionNode = new TreeViewNodeProvider(caption, tabs7 , "FConnection")
+            var freeConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {freeStartEndInnerTab, totallyFreeStartTab, totallyFreeEndTab};
+            var freeConnectionNode = new TreeViewNodeProvider(caption, freeConnectionTabs , "FConnection")
             {
               
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "EndConnectionTree.png" : $@"{fileName}paneling end connection.png")}",
@@ -318,8 +318,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
             // The T node has a single tab, so the tab and node captions match.
             caption = Ac.Mui.Localization.GetString("globalCaptionTConnection");
-            var tabs8 = new ObservableCollectionEx<ITreeViewTabProvider>() {tConnectionTab};
-            var tConnectionNode = new TreeViewNodeProvider(caption, tabs8, "TConnection")
+            var tConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {tConnectionTab};
+            var tConnectionNode = new TreeViewNodeProvider(caption, tConnectionTabs, "TConnection")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "TConnectionTree.png" : $@"{fileName}paneling T connection.png")}",
@@ -332,10 +332,10 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             //cnc nailnig
             var tabCncNailing = new CncNailingTab { DisplayName = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing"), Data = partConfigurationVm.CncNailingSettings };
             caption = Ac.Mui.Localization.GetString("globalCaptionPartCncNailing");
-            var tcabs = new ObservableCollectionEx<ITreeViewTabProvider>() {tabCncNailing};
+            var cncNailingTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {tabCncNailing};
             // The CNC nailing node is shown only when OPEN_ALL_TREE is set. The VisibilityChanged
             // handler never touches it, so it keeps this initial state for the life of the window.
-            var cncNailingNode = new TreeViewNodeProvider(caption, tcabs, "SheathingCncNailing")
+            var cncNailingNode = new TreeViewNodeProvider(caption, cncNailingTabs, "SheathingCncNailing")
             {
                 ImageResourceName =
                     $@"{TreeImagesBasePathPartConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}paneling layout.png")}",
@@ -391,12 +391,12 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var fileName = "";
             if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.FloorFrame)
             {
-                fileName = $@"floor ";
+                fileName = "floor ";
             }
 
             if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostType.RoofFrame)
             {
-                fileName = $@"roof ";
+                fileName = "roof ";
             }
 
             #region Sheathing Dimensions
@@ -456,8 +456,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             TreeNodes.Add(layoutNode);
 
             caption = Ac.Mui.Localization.GetString("globalCaptionDivisionProfile");
-            var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() { divisionProfileInnerTabProvider, divisionProfileOuterTabProvider };
-            var divisionProfileNode = new TreeViewNodeProvider(caption, tabs2, "DivisionProfile")
+            var divisionProfileTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { divisionProfileInnerTabProvider, divisionProfileOuterTabProvider };
+            var divisionProfileNode = new TreeViewNodeProvider(caption, divisionProfileTabs, "DivisionProfile")
             {
               
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}sheathing division profile.png")}",
@@ -479,8 +479,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
 
             caption = Ac.Mui.Localization.GetString("globalCaptionSheathingMark");
-            var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() { markInnerTab, markOuterTab };
-            var markNode = new TreeViewNodeProvider(caption, tabs3, "SheathingMark")
+            var markTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { markInnerTab, markOuterTab };
+            var markNode = new TreeViewNodeProvider(caption, markTabs, "SheathingMark")
             {
               
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}sheathing mark settings.png")}",
@@ -503,8 +503,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             // Both sides bind to the separate InnerSheathing and OuterSheathing offset groups.
             caption = Ac.Mui.Localization.GetString("globalCaptionOpening");
-            var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() { openingOffsetInner, openingOffsetOuter };
-            var additionalOpeningOffsets = new TreeViewNodeProvider(caption, tabs4, "Opening")
+            var openingTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { openingOffsetInner, openingOffsetOuter };
+            var additionalOpeningOffsets = new TreeViewNodeProvider(caption, openingTabs, "Opening")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "OpeningTree.png" : $@"{fileName}sheathing opening.png" ) }",
@@ -538,8 +538,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
 
             // This tab is bound to the T connection settings and is placed only in the T node
-            // below, despite its name.
-            var lconnectionTab = new ConnectionTabProvider
+            // below.
+            var tConnectionTab = new ConnectionTabProvider
             {
                 Data = sheathingConfigVm.TConnectionSettings.Settings
             };
@@ -547,8 +547,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             caption = Ac.Mui.Localization.GetString("globalCaptionLConnection");
             // The order is inner side first (outer corner, then inner corner), then outer side
             // (outer corner, then inner corner).
-            var tabs5 = new ObservableCollectionEx<ITreeViewTabProvider>() { lOuterCornerInnerTab, lInnerCornerInnerTab, lOuterCornerOuterTab, lInnerCornerOuterTab };
-            var lConnectionNode = new TreeViewNodeProvider(caption, tabs5 , "LOutterCornerInner")
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { lOuterCornerInnerTab, lInnerCornerInnerTab, lOuterCornerOuterTab, lInnerCornerOuterTab };
+            var lConnectionNode = new TreeViewNodeProvider(caption, lConnectionTabs , "LOutterCornerInner")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "LConnectionTree.png" : $@"{fileName}sheathing L connection.png")}",
@@ -589,8 +589,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             
             caption = Ac.Mui.Localization.GetString("globalCaptionVConnectionTree");
             // This follows the same side-then-corner order as the L node.
-            var tabs6 = new ObservableCollectionEx<ITreeViewTabProvider>() { vOuterCornerInnerTab, vInnerCornerInnerTab, vOuterCornerOuterTab, vInnerConerOuterTab};
-            var vConnectionNode = new TreeViewNodeProvider(caption, tabs6 , "LOutterCornerInner")
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { vOuterCornerInnerTab, vInnerCornerInnerTab, vOuterCornerOuterTab, vInnerConerOuterTab};
+            var vConnectionNode = new TreeViewNodeProvider(caption, vConnectionTabs , "LOutterCornerInner")
             {
                
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool()? "VConnectionTree.png" : $@"{fileName}sheathing V connection.png")}",
@@ -629,8 +629,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             };
 
             caption = Ac.Mui.Localization.GetString("globalCaptionFreeEndConnection");
-            var tabs7 = new ObservableCollectionEx<ITreeViewTabProvider>() { freeStartEndInnerTab, freeStartEndOuterTab, totallyFreeStartTabProvider, totallyFreeEndTabProvider };
-            var freeConnectionNode = new TreeViewNodeProvider(caption, tabs7 , "FConnection")
+            var freeConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { freeStartEndInnerTab, freeStartEndOuterTab, totallyFreeStartTabProvider, totallyFreeEndTabProvider };
+            var freeConnectionNode = new TreeViewNodeProvider(caption, freeConnectionTabs , "FConnection")
             {
              
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "EndConnectionTree.png" : $@"{fileName}sheathing end connection.png" )}",
@@ -646,8 +646,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             #region T
             caption = Ac.Mui.Localization.GetString("globalCaptionTConnection");
-            var tabs8 = new ObservableCollectionEx<ITreeViewTabProvider>() { lconnectionTab };
-            var tConnectionNode = new TreeViewNodeProvider(caption, tabs8, "TConnection")
+            var tConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { tConnectionTab };
+            var tConnectionNode = new TreeViewNodeProvider(caption, tConnectionTabs, "TConnection")
             {
               
                 ImageResourceName = $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "TConnectionTree.png" : $@"{fileName}sheathing T connection.png")}",
@@ -662,8 +662,8 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             //cnc nailnig
             var tabCncNailing = new CncNailingTab { Data = sheathingConfigVm.CncNailingSettings }; 
             caption = Ac.Mui.Localization.GetString("globalCaptionSheathingCncNailing");
-            var tcabs = new ObservableCollectionEx<ITreeViewTabProvider>() {tabCncNailing};
-            var cncNailingNode = new TreeViewNodeProvider(caption, tcabs, "SheathingCncNailing")
+            var cncNailingTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {tabCncNailing};
+            var cncNailingNode = new TreeViewNodeProvider(caption, cncNailingTabs, "SheathingCncNailing")
             {
                 ImageResourceName =
                     $@"{TreeImagesBasePathSheathingConf}{(GLOBAL_STATE.IsSteelTool() ? "SheathingLayoutTree.png" : $@"{fileName}sheathing layout.png")}",

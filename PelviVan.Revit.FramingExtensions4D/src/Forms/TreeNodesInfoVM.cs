@@ -82,20 +82,20 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
                                         // suffix, so the first nogging reads as the plain caption.
                                         if (provider is NoggingInfoVM nv)
                                         {
-                                            var defaultnName = GetTabName(Ct, provider.TAG, provider.GroupName,
+                                            var defaultName = GetTabName(Ct, provider.TAG, provider.GroupName,
                                                 provider.StudsType, mt);
 
                                             // The suffix is appended to the type caption. For
                                             // example, caption "Nogging" plus suffix "II" gives
                                             // "NoggingII".
-                                            provider.DisplayName = defaultnName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nv.Index);
+                                            provider.DisplayName = defaultName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nv.Index);
                                         }
                                         else if (provider is NoggingBlockVm nb)
                                         {
-                                            var defaultnName = GetTabName(Ct, provider.TAG, provider.GroupName,
+                                            var defaultName = GetTabName(Ct, provider.TAG, provider.GroupName,
                                                 provider.StudsType, mt);
 
-                                            provider.DisplayName = defaultnName + nb.GetIndexString();
+                                            provider.DisplayName = defaultName + nb.GetIndexString();
                                         }
                                         else
                                         {
@@ -122,20 +122,20 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
                                                     {
                                                         if (valueProvider != null && valueProvider.TAG != "CustomHeaderSill" && valueProvider.TAG != "CustomDisplayName")
                                                         {
-                                                            var defaultnName = GetTabName(Ct, valueProvider.TAG, valueProvider.GroupName,
+                                                            var defaultName = GetTabName(Ct, valueProvider.TAG, valueProvider.GroupName,
                                                                 valueProvider.StudsType, mt);
 
                                                             if (valueProvider is NoggingInfoVM nv)
                                                             {
-                                                                valueProvider.DisplayName = defaultnName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nv.Index);
+                                                                valueProvider.DisplayName = defaultName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nv.Index);
                                                             }
                                                             else if (valueProvider is NoggingBlockVm nb)
                                                             {
-                                                                valueProvider.DisplayName = defaultnName + nb.GetIndexString();
+                                                                valueProvider.DisplayName = defaultName + nb.GetIndexString();
                                                             }
                                                             else
                                                             {
-                                                                valueProvider.DisplayName = defaultnName;
+                                                                valueProvider.DisplayName = defaultName;
                                                             }
                                                         }
                                                     }
@@ -462,7 +462,7 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
             result.Ridge.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Ridge.png";
             result.Nogging.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Noging.png";
             result.Nogging2.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
-            result.VerticalNogging.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png"; ;
+            result.VerticalNogging.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
             result.Brace.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Bracing.png";
             result.HorAdditionalElements.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddHor.png";
             result.VerAdditionalElements.ResourceImage = "pack://application:,,,/PelviVan.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddVer.png";
@@ -505,7 +505,6 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
             result.Nogging2.PreviewResourceImage = floorString + result.Nogging2.PreviewResourceImage;
             result.VerticalNogging.PreviewResourceImage = floorString + result.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed preview name.
-            result.Brace.PreviewResourceImage = result.Brace.PreviewResourceImage;
             return result;
         }
 
@@ -572,7 +571,6 @@ namespace PelviVan.Revit.FramingExtensions4D.Forms
             result.Nogging.PreviewResourceImage = roofString + result.Nogging.PreviewResourceImage;
             result.Nogging2.PreviewResourceImage = roofString + result.Nogging2.PreviewResourceImage;
             result.VerticalNogging.PreviewResourceImage = roofString+ result.VerticalNogging.PreviewResourceImage;
-            result.Brace.PreviewResourceImage = result.Brace.PreviewResourceImage;
             return result;
         }
 
